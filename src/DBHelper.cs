@@ -49,7 +49,7 @@ namespace PhoneManager
             else
             {
                 // Runs only when data2.bin is missing. The defaults are saved and auto-start is
-                // registered once; later runs keep the saved values.
+                // registered; once data2.bin is saved, later runs keep the saved values.
                 Systems = new SystemInfo();
                 Systems.Count = 0;
                 Systems.TCount = 0;
@@ -80,7 +80,15 @@ namespace PhoneManager
                 Systems.AutoSound = true;
                 Systems.AutoTP = true;
                 Systems.MusicPath = "";
-                SaveData2();
+                try
+                {
+                    SaveData2();
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    // The user may not write beside the executable: the defaults stay in memory,
+                    // auto-start is still registered and the next start tries the save again.
+                }
                 AutoStart();
             }
         }

@@ -56,6 +56,27 @@ namespace PhoneManager.Tests
         }
 
         [Fact]
+        public void FirstStartWhereSettingsCannotBeWrittenStillLoadsAndRegistersAutoStart()
+        {
+            // A folder in the settings file's place refuses the write even to an administrator.
+            Directory.CreateDirectory(Settings);
+            try
+            {
+                DBHelper.LoadData();
+            }
+            finally
+            {
+                Directory.Delete(Settings);
+            }
+
+            Assert.Equal("Control + A", DBHelper.Systems.Kuai1.Text);
+            using (var run = Registry.CurrentUser.OpenSubKey(Run))
+            {
+                Assert.Equal(Application.ExecutablePath, run.GetValue("朗明电话语音盒"));
+            }
+        }
+
+        [Fact]
         public void LaterStartLoadsSavedContactsAndSettings()
         {
             DBHelper.LoadData();
