@@ -65,14 +65,13 @@ namespace PhoneManager
                 Systems.TZhenglings = new List<int>();
                 Systems.Vedios = new List<string>();
                 Systems.TVedios = new List<string>();
-                // Key is the virtual-key code of the letter named in Text (65 = A, 70 = F), so
-                // keep the two in step.
-                Systems.Kuai1 = new KuaiJieInfo {Key = 65, keyflags = 2, Text = "Control + A"};
-                Systems.Kuai2 = new KuaiJieInfo {Key = 66, keyflags = 2, Text = "Control + B"};
-                Systems.Kuai3 = new KuaiJieInfo {Key = 67, keyflags = 2, Text = "Control + C"};
-                Systems.Kuai4 = new KuaiJieInfo {Key = 68, keyflags = 2, Text = "Control + D"};
-                Systems.Kuai5 = new KuaiJieInfo {Key = 69, keyflags = 2, Text = "Control + E"};
-                Systems.Kuai6 = new KuaiJieInfo {Key = 70, keyflags = 2, Text = "Control + F"};
+                // Key is the virtual-key code of the letter named in Text, so keep the two in step.
+                Systems.Kuai1 = new KuaiJieInfo {Key = (int)Keys.A, keyflags = 2, Text = "Control + A"};
+                Systems.Kuai2 = new KuaiJieInfo {Key = (int)Keys.B, keyflags = 2, Text = "Control + B"};
+                Systems.Kuai3 = new KuaiJieInfo {Key = (int)Keys.C, keyflags = 2, Text = "Control + C"};
+                Systems.Kuai4 = new KuaiJieInfo {Key = (int)Keys.D, keyflags = 2, Text = "Control + D"};
+                Systems.Kuai5 = new KuaiJieInfo {Key = (int)Keys.E, keyflags = 2, Text = "Control + E"};
+                Systems.Kuai6 = new KuaiJieInfo {Key = (int)Keys.F, keyflags = 2, Text = "Control + F"};
                 Systems.zdGuanBi = 0;
                 Systems.clearTime = 0;
                 Systems.Auto = true;
